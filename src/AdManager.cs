@@ -127,7 +127,7 @@ public class AdManager : MonoBehaviour {
 					IOnRound3Ad ();
 				}
 			}
-			if (AdConstants.bOnPlayingShowAfterCount >= findRandomNumber ()) {
+			if (AdConstants.bOnRound3ShowAfterCount >= findRandomNumber ()) {
 				AdConstants.shouldBannerAdDisplay = true;	
 				for (int i = 1; i <5; i ++) {
 					AdConstants.adPriorityNumber = i;
@@ -158,7 +158,7 @@ public class AdManager : MonoBehaviour {
 					IOnMainMenuAd ();
 				}
 			}
-			if (AdConstants.bOnPlayingShowAfterCount >= findRandomNumber ()) {
+			if (AdConstants.bOnMainMenuShowAfterCount >= findRandomNumber ()) {
 				AdConstants.shouldBannerAdDisplay = true;	
 				for (int i = 1; i <5; i ++) {
 					AdConstants.adPriorityNumber = i;
@@ -459,7 +459,7 @@ public class AdManager : MonoBehaviour {
 			GameObject.FindGameObjectWithTag ("UI").GetComponent<VungleUIManager> ().ShowVideo ();
 		}
 		if (AdConstants.moreScreensFeatureGameLink != string.Empty && int.Parse (AdConstants.moreScreensFeatureGameLink) == AdConstants.adPriorityNumber && AdConstants.shouldAdDisplay == true) {
-			Application.OpenURL (AdConstants.moreScreensFeatureGameLink);
+			Application.OpenURL (AdConstants.moreGamesFeatureLink);
 		}
 	}
 	public void testAds (string ad) {
