@@ -68,8 +68,10 @@ public class SettingsMenuListener : MonoBehaviour {
 			}
 		}
 		else if(gameObject.name.Equals("RemoveAds")) {
+			IOS_StoreKitManagerScript.PurchaseItem(GameConstants.REMOVE_ADS_KEY);
 		}
 		else if(gameObject.name.Equals("RestorePurchases")) {
+			IOS_StoreKitManagerScript.RestoreProducts();
 		}
 		else if(gameObject.name.Equals("LeaderboardButton")) {
 		}

@@ -99,7 +99,7 @@ public class TeamSelectionManager : MonoBehaviour {
 						indexOfTeam1 = arrayOfTeamLogo.Length -1;
 			
 			if(indexOfTeam1 % arrayOfTeamLogo.Length == indexOfTeam2 % arrayOfTeamLogo.Length)
-				indexOfTeam1--;
+				indexOfTeam1 = (indexOfTeam1 + arrayOfTeamLogo.Length - 1) % arrayOfTeamLogo.Length;
 			
 			team1Logo.spriteName =  arrayOfTeamLogo[indexOfTeam1 % arrayOfTeamLogo.Length];
 			ControllerScript.team1 =arrayOfTeamLogo[indexOfTeam1 % arrayOfTeamLogo.Length];
@@ -111,7 +111,7 @@ public class TeamSelectionManager : MonoBehaviour {
 						indexOfTeam2 = arrayOfTeamLogo.Length -1;
 			
 			if(indexOfTeam2 % arrayOfTeamLogo.Length == indexOfTeam1 % arrayOfTeamLogo.Length)
-				indexOfTeam2--;
+				indexOfTeam2 = (indexOfTeam2 + arrayOfTeamLogo.Length - 1) % arrayOfTeamLogo.Length;
 			
 			team2Logo.spriteName =  arrayOfTeamLogo[indexOfTeam2 % arrayOfTeamLogo.Length];
 			ControllerScript.team2 = arrayOfTeamLogo[indexOfTeam2 % arrayOfTeamLogo.Length];

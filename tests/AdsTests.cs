@@ -12,7 +12,7 @@ public class AdsTests : HostTest
 	GameObject ui;
 
 	// The object tagged UI from the start's prefab, with every priority off and ads on.
-	void AdsManager ()
+	void ResetAds ()
 	{
 		PlayerPrefs.SetInt ("ADS_KEY", 1);
 		foreach (FieldInfo field in typeof (AdConstants).GetFields ())
@@ -22,8 +22,7 @@ public class AdsTests : HostTest
 		AdConstants.adVersion = 1;
 		AdConstants.adColonyZone1 = "zone1";
 		AdConstants.adColonyZone2 = "zone2";
-		Scenes.Register ();
-		ui = (GameObject)Object.Instantiate (Resources.Load ("AdsManager/adsManager"));
+		ui = AdsManager ();
 		Player.Frame ();
 	}
 
@@ -48,7 +47,7 @@ public class AdsTests : HostTest
 	[InlineData (AdConstants.States.OnRound3, "OnRound3", "ShowAfterRound")]
 	public void TheLowestReadyNumberShowsAndStopsTheRestWhileEmptyIsOff (AdConstants.States state, string name, string count)
 	{
-		AdsManager ();
+		ResetAds ();
 		Set ("f" + name + "AdmobFullScreen", "1");
 		Set ("f" + name + "Chartbhoost", "2");
 		Set ("f" + name + "Playhaven", "3");
@@ -71,7 +70,7 @@ public class AdsTests : HostTest
 	[Fact]
 	public void ShowAfterCountZeroShowsNoneAndOneShowsEveryTime ()
 	{
-		AdsManager ();
+		ResetAds ();
 		AdConstants.fOnPauseChartbhoost = "1";
 		AdConstants.bOnPauseAmazon = "1";
 		Change (AdConstants.States.OnPause);
@@ -88,7 +87,7 @@ public class AdsTests : HostTest
 	[Fact]
 	public void WithAdsTurnedOffOnlyTheMoreScreensRun ()
 	{
-		AdsManager ();
+		ResetAds ();
 		AdConstants.fOnPlayingChartbhoost = "1";
 		AdConstants.fOnPlayingShowAfterCount = 1;
 		AdConstants.moreScreensChartbhoost = "1";
@@ -102,7 +101,7 @@ public class AdsTests : HostTest
 	[Fact]
 	public void AnAdVersionBelowOneShowsNothing ()
 	{
-		AdsManager ();
+		ResetAds ();
 		AdConstants.moreScreensChartbhoost = "1";
 		AdConstants.adVersion = 0;
 		Change (AdConstants.States.OnMoreScreens);
@@ -112,7 +111,7 @@ public class AdsTests : HostTest
 	[Fact]
 	public void TheMoreScreensOpenTheDeveloperPageAndTheFeatureGame ()
 	{
-		AdsManager ();
+		ResetAds ();
 		AdConstants.moreScreensDeveloperAccountLink = "1";
 		AdConstants.moreGamesDeveloperAccountLink = "https://developer.example";
 		AdConstants.moreScreensFeatureGameLink = "2";
@@ -133,7 +132,7 @@ public class AdsTests : HostTest
 	[InlineData ("Vungle", "[Vungle] video shown")]
 	public void TestAdsShowsTheNamedNetwork (string network, string line)
 	{
-		AdsManager ();
+		ResetAds ();
 		ui.GetComponent<AdManager> ().testAds (network);
 		Player.Frame ();
 		ui.GetComponent<AdManager> ().testAds (network);
@@ -143,7 +142,7 @@ public class AdsTests : HostTest
 	[Fact]
 	public void TheTestButtonsCallTestAds ()
 	{
-		AdsManager ();
+		ResetAds ();
 		new GameObject ("UIHandling").AddComponent<UIHandling> ();
 		Player.Press ("Vungle");
 		Player.Frame ();
@@ -153,7 +152,7 @@ public class AdsTests : HostTest
 	[Fact]
 	public void AdmobLoadsABannerOnTheFirstCallAndShowsItOnTheNext ()
 	{
-		AdsManager ();
+		ResetAds ();
 		AdmobUIManager admob = ui.GetComponent<AdmobUIManager> ();
 		AdConstants.shouldBannerAdDisplay = true;
 		admob.showAdmobBanner ();
@@ -177,7 +176,7 @@ public class AdsTests : HostTest
 	[Fact]
 	public void AmazonShowsAndHidesABannerAndShowsARequestedInterstitial ()
 	{
-		AdsManager ();
+		ResetAds ();
 		AmazonUIManager amazon = ui.GetComponent<AmazonUIManager> ();
 		amazon.showAmazonBanner ();
 		amazon.hideAmazonBanner ();
@@ -194,7 +193,7 @@ public class AdsTests : HostTest
 	[Fact]
 	public void ChartboostShowsItsCachedInterstitialAndVideoAndMoreGames ()
 	{
-		AdsManager ();
+		ResetAds ();
 		ChartbhoostUIManager chartboost = ui.GetComponent<ChartbhoostUIManager> ();
 		chartboost.ShowChartBhoostInterstitial ();
 		chartboost.ShowChartBhoostVideo ();
@@ -209,7 +208,7 @@ public class AdsTests : HostTest
 	[Fact]
 	public void AdColonyPlaysTheVideoOfAConfiguredZoneOnly ()
 	{
-		AdsManager ();
+		ResetAds ();
 		AdColonyUIManager adColony = ui.GetComponent<AdColonyUIManager> ();
 		AdConstants.shouldAdDisplay = true;
 		adColony.PlayAVideo ("elsewhere");
@@ -222,7 +221,7 @@ public class AdsTests : HostTest
 	[Fact]
 	public void PlayhavenShowsEachPlacement ()
 	{
-		AdsManager ();
+		ResetAds ();
 		PlayHavenUIManger playhaven = ui.GetComponent<PlayHavenUIManger> ();
 		playhaven.ShowPlayhavenInterstital ();
 		playhaven.ShowPlayhavenMoreGames ();
@@ -235,7 +234,7 @@ public class AdsTests : HostTest
 	[Fact]
 	public void UnityAdsPlaysAVideoAndHearsItFinish ()
 	{
-		AdsManager ();
+		ResetAds ();
 		ui.GetComponent<UnityAdUIManager> ().PlayAVideo ();
 		Assert.Contains ("[UnityAds] video shown", Output);
 		Assert.Contains ("unity ad  6", Output);
@@ -244,7 +243,7 @@ public class AdsTests : HostTest
 	[Fact]
 	public void VunglePlaysAVideoAndHearsItsEvents ()
 	{
-		AdsManager ();
+		ResetAds ();
 		ui.GetComponent<VungleUIManager> ().ShowVideo ();
 		Assert.Contains ("[Vungle] video shown", Output);
 		Assert.Contains ("onAdStartedEvent", Output);

@@ -1,5 +1,6 @@
 // What every test shares: a fresh run of the player, a PlayerPrefs file of the tests' own, and
 // the run's printed lines. Tests share the engine's static state, so they run one at a time.
+using System.Collections.Generic;
 using System.IO;
 using System.Runtime.CompilerServices;
 using UnityEngine;
@@ -28,6 +29,72 @@ public abstract class HostTest : System.IDisposable
 
 	protected string Output {
 		get { return output.ToString (); }
+	}
+
+	// The prefabs instantiated from these paths, in order.
+	protected readonly List<string> spawned = new List<string> ();
+
+	protected void Spawns (params string[] paths)
+	{
+		foreach (string path in paths) {
+			string spawning = path;
+			Player.Prefab (spawning, () => {
+				spawned.Add (spawning);
+				return Scenes.Inactive (spawning);
+			});
+		}
+	}
+
+	protected static GameObject Node (GameObject parent, string name)
+	{
+		GameObject go = new GameObject (name);
+		go.transform.parent = parent.transform;
+		return go;
+	}
+
+	protected static T Child<T> (GameObject parent, string name) where T : Component, new ()
+	{
+		return Node (parent, name).AddComponent<T> ();
+	}
+
+	protected static GameObject Find (GameObject parent, string name)
+	{
+		foreach (Transform child in parent.GetComponentsInChildren<Transform> ())
+			if (child.name == name) return child.gameObject;
+		return null;
+	}
+
+	// The start's object tagged UI, with AdManager and every ad UI manager.
+	protected static GameObject AdsManager ()
+	{
+		Scenes.Register ();
+		return (GameObject)Object.Instantiate (Resources.Load ("AdsManager/adsManager"));
+	}
+
+	protected static void AlertDialog ()
+	{
+		Player.Prefab ("SubMenus/AlertDialog", () => {
+			GameObject go = Scenes.Inactive ("AlertDialog");
+			AlertDialogManager dialog = go.AddComponent<AlertDialogManager> ();
+			dialog.descriptionLabel = Child<UILabel> (go, "Description");
+			dialog.closeButton = Child<UISprite> (go, "CloseButton").gameObject;
+			dialog.alertBoxBody = Child<UISprite> (go, "Body").gameObject;
+			return go;
+		});
+	}
+
+	protected static AlertDialogManager Dialog ()
+	{
+		return (AlertDialogManager)Object.FindObjectOfType (typeof (AlertDialogManager));
+	}
+
+	protected static BackgroundMusicController Music ()
+	{
+		GameObject go = Scenes.Inactive ("BackgroundMusic");
+		go.AddComponent<AudioSource> ();
+		BackgroundMusicController music = go.AddComponent<BackgroundMusicController> ();
+		go.SetActive (true);
+		return music;
 	}
 
 	public void Dispose ()
