@@ -138,11 +138,6 @@ namespace UnityEngine
 		{
 			return new Vector3 (a.x - b.x, a.y - b.y, a.z - b.z);
 		}
-
-		public override string ToString ()
-		{
-			return "(" + x + ", " + y + ", " + z + ")";
-		}
 	}
 
 	public struct Quaternion

@@ -17,7 +17,7 @@ namespace UnityEngine
 		public static Object Instantiate (Object original)
 		{
 			GameObject prefab = (GameObject)original;
-			GameObject clone = prefab.build != null ? prefab.build () : new GameObject ();
+			GameObject clone = prefab.build != null ? prefab.build () : new GameObject (prefab.name);
 			clone.name = prefab.name + "(Clone)";
 			clone.SetActive (true);
 			return clone;
@@ -89,10 +89,6 @@ namespace UnityEngine
 
 		public GameObject gameObject {
 			get { return this; }
-		}
-
-		public GameObject () : this ("New Game Object")
-		{
 		}
 
 		public GameObject (string name)

@@ -265,7 +265,6 @@ namespace UnityEngine
 		{
 			if (co.waitingOn is WaitForSeconds) return time + 1e-6 >= co.until;
 			if (co.waitingOn is WWW) return ((WWW)co.waitingOn).isDone;
-			if (co.waitingOn is Coroutine) return ((Coroutine)co.waitingOn).done;
 			return frame > co.frame;
 		}
 
