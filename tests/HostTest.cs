@@ -2,6 +2,7 @@
 // the run's printed lines. Tests share the engine's static state, so they run one at a time.
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
@@ -64,6 +65,20 @@ public abstract class HostTest : System.IDisposable
 		return null;
 	}
 
+	// An object built as its prefab wires it, still inactive: each public widget or GameObject
+	// field gets a child named after it.
+	protected static T Wired<T> (string name) where T : MonoBehaviour, new ()
+	{
+		T component = Scenes.Inactive (name).AddComponent<T> ();
+		foreach (FieldInfo field in typeof (T).GetFields ())
+			if (field.FieldType == typeof (GameObject))
+				field.SetValue (component, Node (component.gameObject, field.Name));
+			else if (field.FieldType.Namespace == null && typeof (MonoBehaviour).IsAssignableFrom (field.FieldType))
+				field.SetValue (component, typeof (GameObject).GetMethod ("AddComponent").MakeGenericMethod (field.FieldType)
+					.Invoke (Node (component.gameObject, field.Name), null));
+		return component;
+	}
+
 	// The start's object tagged UI, with AdManager and every ad UI manager.
 	protected static GameObject AdsManager ()
 	{
@@ -73,14 +88,7 @@ public abstract class HostTest : System.IDisposable
 
 	protected static void AlertDialog ()
 	{
-		Player.Prefab ("SubMenus/AlertDialog", () => {
-			GameObject go = Scenes.Inactive ("AlertDialog");
-			AlertDialogManager dialog = go.AddComponent<AlertDialogManager> ();
-			dialog.descriptionLabel = Child<UILabel> (go, "Description");
-			dialog.closeButton = Child<UISprite> (go, "CloseButton").gameObject;
-			dialog.alertBoxBody = Child<UISprite> (go, "Body").gameObject;
-			return go;
-		});
+		Player.Prefab ("SubMenus/AlertDialog", () => Wired<AlertDialogManager> ("AlertDialog").gameObject);
 	}
 
 	protected static AlertDialogManager Dialog ()

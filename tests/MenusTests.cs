@@ -34,6 +34,7 @@ public class MenusTests : HostTest
 	public void TheMainMenuSendsBecomeActiveTheFirstTimeAndMainMenuAfter ()
 	{
 		AdsManager ();
+		PlayerPrefs.SetInt ("soundEnabled", 1);
 		AdConstants.isfirstTime = true;
 		MainMenu ();
 		Assert.Equal (AdConstants.States.OnBecomeActive, AdConstants.currentState);
@@ -133,15 +134,8 @@ public class MenusTests : HostTest
 
 	static TeamSelectionManager Teams ()
 	{
-		GameObject go = Scenes.Inactive ("TeamSelection");
-		TeamSelectionManager teams = go.AddComponent<TeamSelectionManager> ();
-		teams.team1Logo = Child<UISprite> (go, "Team1");
-		teams.team2Logo = Child<UISprite> (go, "Team2");
-		teams.arrowUp1 = Child<UISprite> (go, "UpArrow_1");
-		teams.arrowDown1 = Child<UISprite> (go, "DownArrow_1");
-		teams.arrowUp2 = Child<UISprite> (go, "UpArrow_2");
-		teams.arrowDown2 = Child<UISprite> (go, "DownArrow_2");
-		go.SetActive (true);
+		TeamSelectionManager teams = Wired<TeamSelectionManager> ("TeamSelection");
+		teams.gameObject.SetActive (true);
 		return teams;
 	}
 
@@ -157,11 +151,13 @@ public class MenusTests : HostTest
 		Assert.Equal ("USA", ControllerScript.team2);
 		Assert.Equal ("USA", teams.team2Logo.spriteName);
 		GameObject down = teams.arrowDown1.gameObject;
+		down.name = "DownArrow_1";
 		down.AddComponent<TeamSelectionMenuListener> ().team1Logo = teams.team1Logo;
 		Player.Frame ();
 		down.SendMessage ("OnClick");
 		Assert.Equal ("AUS", ControllerScript.team1);
 		GameObject up = teams.arrowUp1.gameObject;
+		up.name = "UpArrow_1";
 		up.AddComponent<TeamSelectionMenuListener> ().team1Logo = teams.team1Logo;
 		Player.Frame ();
 		up.SendMessage ("OnClick");
@@ -205,16 +201,10 @@ public class MenusTests : HostTest
 	static VersusMenuListener Versus (GameModeManager.GameMode mode)
 	{
 		GameModeManager.mode = mode;
-		GameObject go = Scenes.Inactive ("VersusMenu");
-		go.AddComponent<AudioSource> ();
-		VersusMenuListener versus = go.AddComponent<VersusMenuListener> ();
-		versus.team1Name = Child<UILabel> (go, "Team1Name");
-		versus.team2Name = Child<UILabel> (go, "Team2Name");
-		versus.team1Flag = Child<UISprite> (go, "Team1Flag");
-		versus.team2Flag = Child<UISprite> (go, "Team2Flag");
-		versus.nextButton = Child<UISprite> (go, "NextButton").gameObject;
+		VersusMenuListener versus = Wired<VersusMenuListener> ("VersusMenu");
+		versus.gameObject.AddComponent<AudioSource> ();
 		versus.swipeSound = new AudioClip { name = "swipe" };
-		go.SetActive (true);
+		versus.gameObject.SetActive (true);
 		return versus;
 	}
 
@@ -263,11 +253,7 @@ public class MenusTests : HostTest
 
 	static TorunamentLevelsMenuManager Levels ()
 	{
-		GameObject go = Scenes.Inactive ("TorunamentLevelsMenu");
-		TorunamentLevelsMenuManager levels = go.AddComponent<TorunamentLevelsMenuManager> ();
-		levels.matchTitleLabel = Child<UILabel> (go, "Title");
-		levels.arrowPointingCurrentMatch = Child<UISprite> (go, "Arrow").gameObject;
-		levels.tournamentTeamContainer = Node (go, "Teams");
+		TorunamentLevelsMenuManager levels = Wired<TorunamentLevelsMenuManager> ("TorunamentLevelsMenu");
 		for (int x = 0; x < 4; x++) {
 			GameObject row = Node (levels.tournamentTeamContainer, "Row");
 			Child<UISprite> (row, "Flag");
@@ -279,7 +265,7 @@ public class MenusTests : HostTest
 			}
 			Child<UISprite> (row, "Lock");
 		}
-		go.SetActive (true);
+		levels.gameObject.SetActive (true);
 		Player.Frame ();
 		return levels;
 	}

@@ -96,16 +96,10 @@ public class SettingsAndLeagueTests : HostTest
 
 	static PlayerAchievementsMenu Achievements ()
 	{
-		GameObject go = Scenes.Inactive ("PlayerAchievementsMenu");
-		go.AddComponent<AudioSource> ();
-		PlayerAchievementsMenu menu = go.AddComponent<PlayerAchievementsMenu> ();
-		menu.totalMatchesWonLabel = Child<UILabel> (go, "Won");
-		menu.totalMatchesPlayedLabel = Child<UILabel> (go, "Played");
-		menu.winRateLabel = Child<UILabel> (go, "WinRate");
-		menu.percentageSliderLabel = Child<UILabel> (go, "Percentage");
-		menu.progressSlider = Child<UISlider> (go, "Slider");
+		PlayerAchievementsMenu menu = Wired<PlayerAchievementsMenu> ("PlayerAchievementsMenu");
+		menu.gameObject.AddComponent<AudioSource> ();
 		menu.progressIncreaseSound = new AudioClip { name = "tick" };
-		go.SetActive (true);
+		menu.gameObject.SetActive (true);
 		Player.Frame ();
 		return menu;
 	}
@@ -156,11 +150,8 @@ public class SettingsAndLeagueTests : HostTest
 	{
 		PlayerPrefs.SetInt ("MatchedPlayed", played);
 		PlayerPrefs.SetInt ("MatchedWon", won);
-		GameObject go = Scenes.Inactive ("PlayerProgress");
-		PlayerProgressSubmenuManager progress = go.AddComponent<PlayerProgressSubmenuManager> ();
-		progress.winPercentageLabel = Child<UILabel> (go, "WinPercentage");
-		progress.starsSprite = Child<UISprite> (go, "Stars");
-		go.SetActive (true);
+		PlayerProgressSubmenuManager progress = Wired<PlayerProgressSubmenuManager> ("PlayerProgress");
+		progress.gameObject.SetActive (true);
 		Assert.Equal (rate, progress.winPercentageLabel.text);
 		Assert.Equal (stars, progress.starsSprite.spriteName);
 	}
@@ -198,9 +189,8 @@ public class SettingsAndLeagueTests : HostTest
 	{
 		new GameObject ("LevelSelection").AddComponent<LevelSelectionManager> ().selectedMapNumber = 4;
 		Spawns ("Menus/MapSelectionMenu");
-		GameObject menu = Scenes.Inactive ("CountrySelectionMenu");
-		CountrySelectionMenuListener listener = menu.AddComponent<CountrySelectionMenuListener> ();
-		listener.countryButtonsParent = Node (menu, "Buttons");
+		CountrySelectionMenuListener listener = Wired<CountrySelectionMenuListener> ("CountrySelectionMenu");
+		GameObject menu = listener.gameObject;
 		for (int i = 0; i < 5; i++) Child<UISprite> (listener.countryButtonsParent, "Button").gameObject.AddComponent<UIButton> ();
 		menu.SetActive (true);
 		Player.Frame ();
@@ -282,14 +272,8 @@ public class SettingsAndLeagueTests : HostTest
 	public void TheSlidingMenuStopsTimeWhileOpenAndShowsItsButtonsOnceSlid ()
 	{
 		PlayerPrefs.SetInt ("isRatesUS", 0);
-		GameObject go = Scenes.Inactive ("MoreGamesSlidingMenu");
-		MoreGamesSlidingMenuManager menu = go.AddComponent<MoreGamesSlidingMenuManager> ();
-		menu.knobArrowSprite = Child<UISprite> (go, "Knob");
-		menu.slidingBackground = Node (go, "Background");
-		menu.transparentBackgroudImage = Node (go, "Transparent");
-		menu.facebookButton = Node (menu.slidingBackground, "FacebookButton");
-		menu.rateUsButton = Node (menu.slidingBackground, "RateUsButton");
-		go.SetActive (true);
+		MoreGamesSlidingMenuManager menu = Wired<MoreGamesSlidingMenuManager> ("MoreGamesSlidingMenu");
+		menu.gameObject.SetActive (true);
 		Assert.False (menu.facebookButton.activeInHierarchy);
 		menu.knobArrowButtonClicked ();
 		Assert.Equal (0, Time.timeScale);
