@@ -1,5 +1,3 @@
-using UnityEngine;
-
 public class AdConstants
 {
 	public enum States { OnBecomeActive, OnMainMenu, OnPlaying, OnPause, OnGameOver, OnRound1, OnRound3, OnMoreScreens }
