@@ -460,6 +460,8 @@ public class LoadPlistData : MonoBehaviour
 				level = levelcontent[i];
 				
 				XmlNodeList levelinfo = level.ChildNodes;
+				GameConstants.ratepopubUrl = levelinfo[3].InnerText;
+				GameConstants.ratepopubMoreGamesUrl = levelinfo[5].InnerText;
 				
 			}
 			
@@ -533,7 +535,7 @@ public class LoadPlistData : MonoBehaviour
 	
 	void SharingValues (int i, XmlNodeList values)
 	{
-		
+		GameConstants.shareFacebook = values[1].InnerText;
 	}
 	
 	void MoreGamesLinksValues(int i, XmlNodeList values)

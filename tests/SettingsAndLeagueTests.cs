@@ -16,6 +16,14 @@ public class SettingsAndLeagueTests : HostTest
 		return menu;
 	}
 
+	// The start's loading scene reads the shipped config, then opens the main menu.
+	static void LoadShippedConfig ()
+	{
+		Scenes.Register ();
+		Application.LoadLevel (0);
+		Player.Frames (2);
+	}
+
 	[Fact]
 	public void TheSettingsShowAndToggleMusicAndSharing ()
 	{
@@ -41,16 +49,14 @@ public class SettingsAndLeagueTests : HostTest
 	[Fact]
 	public void TheSettingsOpenTheirAddressesAndClose ()
 	{
-		GameConstants.shareFacebook = "https://facebook.example/page";
-		GameConstants.ratepopubUrl = "https://store.example/rate";
-		GameConstants.ratepopubMoreGamesUrl = "https://store.example/more";
+		LoadShippedConfig ();
 		GameObject menu = Settings ();
 		foreach (string button in new[] { "FacebookButton", "RateUsButton", "MoreGamesButton", "CloseButton" })
 			Find (menu, button).SendMessage ("OnClick");
 		Player.Frame ();
-		Assert.Contains ("OpenURL https://facebook.example/page", Output);
-		Assert.Contains ("OpenURL https://store.example/rate", Output);
-		Assert.Contains ("OpenURL https://store.example/more", Output);
+		Assert.Contains ("OpenURL http://facebook.com/mitetec\n", Output);
+		Assert.Contains ("OpenURL https://play.google.com/store/apps/details?id=com.", Output);
+		Assert.Contains ("OpenURL https://play.google.com/store/apps/developer?id=", Output);
 		Assert.True (menu == null);
 	}
 
@@ -253,7 +259,7 @@ public class SettingsAndLeagueTests : HostTest
 	[Fact]
 	public void RateNowOpensTheStoreAndRemembersItAndLaterJustCloses ()
 	{
-		GameConstants.ratepopubUrl = "https://store.example/rate";
+		LoadShippedConfig ();
 		PlayerPrefs.SetInt ("isRatesUS", 0);
 		RateUsMenuListener rate = new GameObject ("RateUsDialog").AddComponent<RateUsMenuListener> ();
 		RateUsMenuListener later = new GameObject ("RateUsDialog").AddComponent<RateUsMenuListener> ();
@@ -263,7 +269,7 @@ public class SettingsAndLeagueTests : HostTest
 		Assert.False (ControllerScript.hasUserRatedApp ());
 		rate.RateNowButtonClicked ();
 		Player.Frame ();
-		Assert.Contains ("OpenURL https://store.example/rate", Output);
+		Assert.Contains ("OpenURL https://play.google.com/store/apps/details?id=com.", Output);
 		Assert.True (ControllerScript.hasUserRatedApp ());
 		Assert.True (rate == null);
 	}
