@@ -454,12 +454,14 @@ public class AdManager : MonoBehaviour {
 		}
 		if (AdConstants.moreScreensDeveloperAccountLink != string.Empty && int.Parse (AdConstants.moreScreensDeveloperAccountLink) == AdConstants.adPriorityNumber && AdConstants.shouldAdDisplay == true) {
 			Application.OpenURL (AdConstants.moreGamesDeveloperAccountLink);
+			AdConstants.shouldAdDisplay = false;
 		}
 		if (AdConstants.moreScreensVungleVideo != string.Empty && int.Parse (AdConstants.moreScreensVungleVideo) == AdConstants.adPriorityNumber && AdConstants.shouldAdDisplay == true) {
 			GameObject.FindGameObjectWithTag ("UI").GetComponent<VungleUIManager> ().ShowVideo ();
 		}
 		if (AdConstants.moreScreensFeatureGameLink != string.Empty && int.Parse (AdConstants.moreScreensFeatureGameLink) == AdConstants.adPriorityNumber && AdConstants.shouldAdDisplay == true) {
 			Application.OpenURL (AdConstants.moreGamesFeatureLink);
+			AdConstants.shouldAdDisplay = false;
 		}
 	}
 	public void testAds (string ad) {

@@ -15,6 +15,7 @@ public class AmazonUIManager : MonoBehaviour {
     public void showAmazonBanner()
     {
         AmazonAds.current.CreateBanner();
+        AdConstants.shouldBannerAdDisplay = false;
     }
     public void hideAmazonBanner()
     {

@@ -65,6 +65,13 @@ public class AdsTests : HostTest
 		Player.Frame ();
 		Change (state);
 		Assert.Contains ("[AdMob] interstitial shown", Output);
+
+		Set ("b" + name + "Amazon", "1");
+		Set ("b" + name + "Admob", "2");
+		ui.GetComponent<AdmobUIManager> ().showAdmobBanner ();
+		Player.Frame ();
+		Change (state);
+		Assert.Equal (2, Output.Split ("[AdMob] banner shown").Length);
 	}
 
 	[Fact]
@@ -109,16 +116,20 @@ public class AdsTests : HostTest
 	}
 
 	[Fact]
-	public void TheMoreScreensOpenTheDeveloperPageAndTheFeatureGame ()
+	public void TheMoreScreensOpenTheDeveloperPageOrTheFeatureGameAndEndTheRound ()
 	{
 		ResetAds ();
 		AdConstants.moreScreensDeveloperAccountLink = "1";
 		AdConstants.moreGamesDeveloperAccountLink = "https://developer.example";
-		AdConstants.moreScreensFeatureGameLink = "2";
+		AdConstants.moreScreensChartbhoost = "2";
 		AdConstants.moreGamesFeatureLink = "https://feature.example";
 		Change (AdConstants.States.OnMoreScreens);
 		Assert.Contains ("[Application] OpenURL https://developer.example", Output);
+		AdConstants.moreScreensDeveloperAccountLink = string.Empty;
+		AdConstants.moreScreensFeatureGameLink = "1";
+		Change (AdConstants.States.OnMoreScreens);
 		Assert.Contains ("[Application] OpenURL https://feature.example", Output);
+		Assert.DoesNotContain ("[Chartboost] more apps shown", Output);
 	}
 
 	[Theory]
