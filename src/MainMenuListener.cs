@@ -32,6 +32,7 @@ public class MainMenuListener : MonoBehaviour {
 	
 	}
 	public void tournamentButtonClicked(){
+		ControllerScript.isTorunament = true;
 		GameModeManager.mode = GameModeManager.GameMode.TOURNAMENT;
 		Instantiate (Resources.Load ("Menus/TeamSelectMenu"));
 		Destroy (transform.root.gameObject);

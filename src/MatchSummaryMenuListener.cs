@@ -109,10 +109,12 @@ public class MatchSummaryMenuListener : MonoBehaviour {
 
 				if (gameObject.name.Equals ("MainMenuButton")) {
 
+						Time.timeScale = 1;
 						Application.LoadLevel ("MainMenuScene");
 			
 				} else if (gameObject.name.Equals ("RematchButton")) {
 
+						Time.timeScale = 1;
 						if (ControllerScript.isTorunament) {
 				
 								// The tournament advances only on a non-draw win, with the status

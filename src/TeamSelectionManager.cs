@@ -29,11 +29,15 @@ public class TeamSelectionManager : MonoBehaviour {
 			
 			if (ControllerScript.isTorunament)
 			{	
+				if(ControllerScript.team1 != string.Empty)
+					indexOfTeam1 = System.Array.IndexOf(arrayOfTeamLogo, ControllerScript.team1);
 				if(ControllerScript.team2 == string.Empty){
-					indexOfTeam2 =  UnityEngine.Random.Range(1,arrayOfTeamLogo.Length);
+					indexOfTeam2 = (indexOfTeam1 + UnityEngine.Random.Range(1,arrayOfTeamLogo.Length)) % arrayOfTeamLogo.Length;
 					ControllerScript.team2 =arrayOfTeamLogo[indexOfTeam2];
 					
 				}
+				else
+					indexOfTeam2 = System.Array.IndexOf(arrayOfTeamLogo, ControllerScript.team2);
 				
 				
 				

@@ -303,13 +303,19 @@ public class MatchTests : HostTest
 		Result ("ARG", own, 1);
 		ControllerScript.isTorunament = tournament;
 		new GameObject ("TournamentManager").AddComponent<TorunametManagerScript> ().tournamentProgressStatus = 1;
+		Heading ("LostLogo");
+		Player.Frame ();
 		Heading ("RematchButton").SendMessage ("OnClick");
 		Player.Frame ();
 		Assert.Equal ("Basket_Match", Application.loadedLevelName);
+		Assert.Equal (1, Time.timeScale);
 		Assert.True (TorunametManagerScript.instance == null || TorunametManagerScript.instance.tournamentProgressStatus == 1);
+		Heading ("LostLogo");
+		Player.Frame ();
 		Heading ("MainMenuButton").SendMessage ("OnClick");
 		Player.Frame ();
 		Assert.Equal ("MainMenuScene", Application.loadedLevelName);
+		Assert.Equal (1, Time.timeScale);
 	}
 
 	[Fact]

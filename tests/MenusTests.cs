@@ -55,6 +55,7 @@ public class MenusTests : HostTest
 		Assert.Equal (GameModeManager.GameMode.QUICK_MATCH, GameModeManager.mode);
 		Assert.True (menu == null);
 		MainMenu ().tournamentButtonClicked ();
+		Assert.True (ControllerScript.isTorunament);
 		Assert.Equal (GameModeManager.GameMode.TOURNAMENT, GameModeManager.mode);
 		Assert.Equal (new[] { "Menus/TeamSelectMenu", "Menus/TeamSelectMenu" }, spawned);
 	}
@@ -164,16 +165,33 @@ public class MenusTests : HostTest
 		Assert.Equal ("ARG", teams.team1Logo.spriteName);
 	}
 
-	[Fact]
-	public void CyclingTheTeamsNeverLandsOnTheOtherTeam ()
+	[Theory]
+	[InlineData (false)]
+	[InlineData (true)]
+	public void CyclingTheTeamsNeverLandsOnTheOtherTeam (bool tournament)
 	{
-		ControllerScript.isTorunament = false;
+		ControllerScript.isTorunament = tournament;
+		ControllerScript.team1 = "BRA";
+		ControllerScript.team2 = "ESP";
 		TeamSelectionManager teams = Teams ();
 		System.Random random = new System.Random (7);
 		for (int i = 0; i < 200; i++) {
 			if (random.Next (2) == 0) teams.selectNextTeam (1 + random.Next (2));
 			else teams.selectPreviousTeam (1 + random.Next (2));
 			Assert.NotEqual (ControllerScript.team1, ControllerScript.team2);
+		}
+	}
+
+	[Fact]
+	public void ATournamentDrawsTeamTwoOtherThanTheKeptTeamOne ()
+	{
+		ControllerScript.isTorunament = true;
+		for (int i = 0; i < 100; i++) {
+			ControllerScript.team1 = ControllerScript.getArrayOfTeams () [i % 10];
+			ControllerScript.team2 = string.Empty;
+			Teams ();
+			Assert.NotEqual (ControllerScript.team1, ControllerScript.team2);
+			Player.Restart ();
 		}
 	}
 
