@@ -27,10 +27,10 @@ public class PauseMenuListener : MonoBehaviour {
 						Application.LoadLevel ("MainMenuScene");
 				} else {
 			
-						Time.timeScale = 1;
 			
 						// The confirm event is static, so subscribe before spawning the dialog;
 						// OnDestroy removes the handler again.
+						AlertDialogManager.AlertDialogConfirmButtonClicked -= new AlertDialogManager.OnClickEvent (AlertDialogConfirmButtonClicked);
 						AlertDialogManager.AlertDialogConfirmButtonClicked += new AlertDialogManager.OnClickEvent (AlertDialogConfirmButtonClicked);
 
 						AlertDialogManager.descriptionText = "Are you sure you want to quit Tournament?";
@@ -67,6 +67,7 @@ public class PauseMenuListener : MonoBehaviour {
 				// tournament menu.
 				MenuManager.state = MenuManager.MenuState.MAIN_MENU;
 				GameModeManager.tournamentQuitAndResetStaticVariables ();
+				Time.timeScale = 1;
 				Application.LoadLevel ("MainMenuScene");
 		}
 
