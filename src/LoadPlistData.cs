@@ -38,12 +38,19 @@ public class LoadPlistData : MonoBehaviour
 		xmlDoc.XmlResolver = null;
 		if(isServerFileAvailable)
 		{
-			xmlDoc.LoadXml(text); // load the file.
+			try
+			{
+				xmlDoc.LoadXml(text); // load the file.
+			}
+			catch(XmlException)
+			{
+				isServerFileAvailable= false;
+			}
 		
 		}
-		else
+		if(!isServerFileAvailable)
 		{
-			xmlDoc.LoadXml(androidXmlDataFile.text); // load the file.
+			xmlDoc.LoadXml((Application.platform == RuntimePlatform.IPhonePlayer ? iosXmlDataFile : androidXmlDataFile).text); // load the file.
 			Debug.Log("////////  local file open");
 		}
 		
@@ -105,7 +112,7 @@ public class LoadPlistData : MonoBehaviour
 	public void GetLevel()
 	{
 		
-		WWW www = new WWW(androidLinkXML);
+		WWW www = new WWW(Application.platform == RuntimePlatform.IPhonePlayer ? iosLinkXML : androidLinkXML);
 		
 		StartCoroutine(WaitForRequest(www));
 		
@@ -132,6 +139,7 @@ public class LoadPlistData : MonoBehaviour
 				loadXML(string.Empty);
 				
 			}
+			www.Dispose();
 		
 			Application.LoadLevel(Application.loadedLevel+1);
 		}

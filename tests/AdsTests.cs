@@ -294,11 +294,13 @@ public class AdsTests : HostTest
 		return "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/ads.xml";
 	}
 
-	[Fact]
-	public void TheServersConfigWins ()
+	[Theory]
+	[InlineData ("SERVER_CHARTBOOST_ID", "SERVER_CHARTBOOST_ID")]
+	[InlineData ("SERVER_CHARTBOOST_ID</string>", "YOUR_CHARTBOOST_APP_ID")]
+	public void TheServersConfigWinsAndABrokenOneFallsBack (string served, string id)
 	{
 		TcpListener server = Listen ();
-		byte[] body = Encoding.UTF8.GetBytes (Scenes.ShippedConfig ().Replace ("YOUR_CHARTBOOST_APP_ID", "SERVER_CHARTBOOST_ID"));
+		byte[] body = Encoding.UTF8.GetBytes (Scenes.ShippedConfig ().Replace ("YOUR_CHARTBOOST_APP_ID", served));
 		Task.Run (() => {
 			using (TcpClient client = server.AcceptTcpClient ()) {
 				NetworkStream stream = client.GetStream ();
@@ -310,7 +312,7 @@ public class AdsTests : HostTest
 		});
 		LoadRemote (Url (server), 5);
 		server.Stop ();
-		Assert.Equal ("SERVER_CHARTBOOST_ID", AdConstants.chartbhoostAppID);
+		Assert.Equal (id, AdConstants.chartbhoostAppID);
 		Assert.NotNull (GameObject.FindGameObjectWithTag ("UI"));
 	}
 

@@ -5,8 +5,15 @@ using System;
 
 namespace UnityEngine
 {
+	public enum RuntimePlatform { Android, IPhonePlayer }
+
 	public static class Application
 	{
+		// The player here stands for an Android device.
+		public static RuntimePlatform platform {
+			get { return RuntimePlatform.Android; }
+		}
+
 		public static int loadedLevel {
 			get { return Player.level; }
 		}
