@@ -25,7 +25,7 @@ public class AdmobUIManager : MonoBehaviour {
     public void showAdmobBanner()
     {
         // A banner shows only after its load event, so a call without a ready banner only starts a
-        // load. Showing clears the ready flag, so the next call loads a new banner.
+        // load. Showing clears the ready flag, so the next call loads a new banner in its place.
         if (bannerView != null && isBannerAdReady)
         {
             bannerView.Show();
@@ -48,6 +48,10 @@ public class AdmobUIManager : MonoBehaviour {
 
     public void loadBannerAdmob()
     {
+        if (bannerView != null)
+        {
+            bannerView.Destroy();
+        }
         bannerView = new BannerView(AdConstants.admobBannerId, AdSize.SmartBanner, AdPosition.Top);
         request = new AdRequest.Builder().Build();
         bannerView.LoadAd(request);
@@ -73,6 +77,10 @@ public class AdmobUIManager : MonoBehaviour {
     //Intersitials
     public void loadInterstitalAdmob()
     {
+        if (interstitial != null)
+        {
+            interstitial.Destroy();
+        }
         interstitial = new InterstitialAd(AdConstants.admobIntersitialId);
         request = new AdRequest.Builder().Build();
         interstitial.LoadAd(request);

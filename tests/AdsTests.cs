@@ -174,6 +174,8 @@ public class AdsTests : HostTest
 		Assert.False (AdConstants.shouldBannerAdDisplay);
 		admob.HideAdmobBanner ();
 		Assert.Contains ("[AdMob] banner hidden", Output);
+		admob.showAdmobBanner ();
+		Assert.Contains ("[AdMob] banner destroyed", Output);
 
 		AdConstants.shouldAdDisplay = true;
 		admob.ShowInterstitalAdmob ();
@@ -181,6 +183,7 @@ public class AdsTests : HostTest
 		Player.Frame ();
 		admob.ShowInterstitalAdmob ();
 		Assert.Contains ("[AdMob] interstitial shown", Output);
+		Assert.Contains ("[AdMob] interstitial destroyed", Output);
 		Assert.False (AdConstants.shouldAdDisplay);
 	}
 

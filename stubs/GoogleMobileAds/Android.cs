@@ -1,5 +1,6 @@
 // Stand-in for the Google Mobile Ads plugin's Android clients, an ad service, not rebuilt: a
-// load is filled with a blank placeholder ad on the next frame, and showing one prints a line.
+// load is filled with a blank placeholder ad on the next frame unless destroyed first, and showing
+// or destroying one prints a line.
 // No network is reached.
 using System;
 using GoogleMobileAds.Api;
@@ -12,7 +13,7 @@ namespace GoogleMobileAds.Android
 	{
 		readonly IAdListener listener;
 		string adUnitId;
-		bool loaded, shown;
+		bool loaded, shown, destroyed;
 
 		public AndroidBannerClient (IAdListener listener)
 		{
@@ -27,6 +28,7 @@ namespace GoogleMobileAds.Android
 		public void LoadAd (AdRequest request)
 		{
 			Player.Later (() => {
+				if (destroyed) return;
 				loaded = true;
 				listener.FireAdLoaded ();
 			});
@@ -49,6 +51,8 @@ namespace GoogleMobileAds.Android
 		public void DestroyBannerView ()
 		{
 			loaded = shown = false;
+			destroyed = true;
+			Console.WriteLine ("[AdMob] banner destroyed: " + adUnitId);
 		}
 	}
 
@@ -56,7 +60,7 @@ namespace GoogleMobileAds.Android
 	{
 		readonly IAdListener listener;
 		string adUnitId;
-		bool loaded;
+		bool loaded, destroyed;
 
 		public AndroidInterstitialClient (IAdListener listener)
 		{
@@ -71,6 +75,7 @@ namespace GoogleMobileAds.Android
 		public void LoadAd (AdRequest request)
 		{
 			Player.Later (() => {
+				if (destroyed) return;
 				loaded = true;
 				listener.FireAdLoaded ();
 			});
@@ -91,6 +96,8 @@ namespace GoogleMobileAds.Android
 		public void DestroyInterstitial ()
 		{
 			loaded = false;
+			destroyed = true;
+			Console.WriteLine ("[AdMob] interstitial destroyed: " + adUnitId);
 		}
 	}
 }

@@ -50,6 +50,11 @@ namespace GoogleMobileAds.Api
 			client.HideBannerView ();
 		}
 
+		public void Destroy ()
+		{
+			client.DestroyBannerView ();
+		}
+
 		void IAdListener.FireAdLoaded ()
 		{
 			if (AdLoaded != null) AdLoaded (this, EventArgs.Empty);
@@ -79,6 +84,11 @@ namespace GoogleMobileAds.Api
 		public void Show ()
 		{
 			client.ShowInterstitial ();
+		}
+
+		public void Destroy ()
+		{
+			client.DestroyInterstitial ();
 		}
 
 		void IAdListener.FireAdLoaded ()
