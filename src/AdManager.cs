@@ -280,7 +280,10 @@ public class AdManager : MonoBehaviour {
 		if (AdConstants.bOnMainMenuAmazon != string.Empty && int.Parse (AdConstants.bOnMainMenuAmazon) == AdConstants.adPriorityNumber && AdConstants.shouldBannerAdDisplay == true) {
 			GameObject.FindGameObjectWithTag ("UI").GetComponent<AmazonUIManager> ().showAmazonBanner ();
 		}
-		HideBannerAds ();
+		// Until a banner of this round shows, the banners shown before stay hidden.
+		if (AdConstants.shouldBannerAdDisplay == true) {
+			HideBannerAds ();
+		}
 	}
 	
 	public void IOnBecomeActiveAd ()

@@ -72,6 +72,7 @@ public class AdsTests : HostTest
 		Player.Frame ();
 		Change (state);
 		Assert.Equal (2, Output.Split ("[AdMob] banner shown").Length);
+		Assert.DoesNotContain ("banner hidden", Output);
 	}
 
 	[Fact]
