@@ -113,6 +113,7 @@ public class MainMenuListener : MonoBehaviour {
 			
 			AndroidJavaObject packageInfo = packageInfos.Call<AndroidJavaObject>("get", i);
 			string appName = packageInfo.Get<string>("packageName");
+			packageInfo.Dispose();
 			if(appName.CompareTo(package) == 0)
 			{
 				return true;

@@ -32,6 +32,7 @@ public class PlayerAchievementsMenu : MonoBehaviour {
 			
 			totalMatchesWonLabel.text = string.Empty + totalNumberOfMatchesWon;
 			totalMatchesPlayedLabel.text = string.Empty + totalNumberOfMatchesPlayed;
+			winRateLabel.text = (int)winPercentage + "%";
 		}
 	}
 	

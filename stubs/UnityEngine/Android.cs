@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public class AndroidJavaObject
+	public class AndroidJavaObject : IDisposable
 	{
 		readonly object value;
 
@@ -36,6 +36,10 @@ namespace UnityEngine
 		{
 			if (fieldName != "packageName") throw new NotSupportedException (fieldName);
 			return (T)value;
+		}
+
+		public void Dispose ()
+		{
 		}
 	}
 
