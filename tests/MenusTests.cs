@@ -161,8 +161,9 @@ public class MenusTests : HostTest
 		up.name = "UpArrow_1";
 		up.AddComponent<TeamSelectionMenuListener> ().team1Logo = teams.team1Logo;
 		Player.Frame ();
+		teams.selectNextTeam (2);
 		up.SendMessage ("OnClick");
-		Assert.Equal ("ARG", teams.team1Logo.spriteName);
+		Assert.Equal ("USA", teams.team1Logo.spriteName);
 	}
 
 	[Theory]
