@@ -22,7 +22,7 @@ public class BackgroundMusicController : MonoBehaviour{
             mInstance = this;
             Debug.Log("DontDestroyOnLoad");
             DontDestroyOnLoad(this.gameObject);
-            GameObject loadingMenu = (GameObject)Instantiate(Resources.Load("SubMenus/LoadingMenu"));
+            Instantiate(Resources.Load("SubMenus/LoadingMenu"));
             
         }
         else

@@ -31,7 +31,7 @@ public class CountrySelectionMenuListener : MonoBehaviour {
 	}
     public void backButtonClicked()
     {
-        GameObject go3 = (GameObject)Instantiate(Resources.Load("Menus/MapSelectionMenu"));
+        Instantiate(Resources.Load("Menus/MapSelectionMenu"));
         // The map menu is created first. Destroying the root then removes this whole menu.
         Destroy(this.transform.root.gameObject);
     }

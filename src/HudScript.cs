@@ -48,7 +48,7 @@ public class HudScript : MonoBehaviour {
                     GameObject.FindGameObjectWithTag("UI").GetComponent<AdManager>().ChangeState();
                 }
 
-                GameObject go = (GameObject)Instantiate(Resources.Load("SubMenus/PauseMenu"));
+                Instantiate(Resources.Load("SubMenus/PauseMenu"));
             }
         }
     }
