@@ -106,9 +106,9 @@ public class MainMenuListener : MonoBehaviour {
 		AndroidJavaObject ca = up.GetStatic<AndroidJavaObject>("currentActivity");
 		AndroidJavaObject pm = ca.Call<AndroidJavaObject>("getPackageManager");
 		AndroidJavaObject packageInfos = pm.Call<AndroidJavaObject>("getInstalledPackages", 0);
-		int num = packageInfos.Call<int>("size");
+		int packageCount = packageInfos.Call<int>("size");
 		
-		for (int i = 0; i < num; i++)
+		for (int i = 0; i < packageCount; i++)
 		{
 			
 			AndroidJavaObject packageInfo = packageInfos.Call<AndroidJavaObject>("get", i);
