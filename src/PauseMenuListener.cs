@@ -30,8 +30,8 @@ public class PauseMenuListener : MonoBehaviour {
 			
 						// The confirm event is static, so subscribe before spawning the dialog;
 						// OnDestroy removes the handler again.
-						AlertDialogManager.AlertDialogConfirmButtonClicked -= new AlertDialogManager.OnClickEvent (AlertDialogConfirmButtonClicked);
-						AlertDialogManager.AlertDialogConfirmButtonClicked += new AlertDialogManager.OnClickEvent (AlertDialogConfirmButtonClicked);
+						AlertDialogManager.AlertDialogConfirmButtonClicked -= AlertDialogConfirmButtonClicked;
+						AlertDialogManager.AlertDialogConfirmButtonClicked += AlertDialogConfirmButtonClicked;
 
 						AlertDialogManager.descriptionText = "Are you sure you want to quit Tournament?";
 						AlertDialogManager.enableCloseButton = true;
@@ -82,7 +82,7 @@ public class PauseMenuListener : MonoBehaviour {
 				Debug.Log ("Removed From Listener");
 				// A new delegate instance still unsubscribes, because delegate equality compares
 				// target and method.
-				AlertDialogManager.AlertDialogConfirmButtonClicked -= new AlertDialogManager.OnClickEvent (AlertDialogConfirmButtonClicked);
+				AlertDialogManager.AlertDialogConfirmButtonClicked -= AlertDialogConfirmButtonClicked;
 		}
 
 }
