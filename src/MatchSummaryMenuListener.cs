@@ -79,7 +79,7 @@ public class MatchSummaryMenuListener : MonoBehaviour {
 
 				// Shows the next-match label when team1 won and tournamentProgressStatus is not 3;
 				// matchDraw is not checked here.
-				if (gameObject.name == "RematchLabel" && ControllerScript.isTorunament && ControllerScript.winningTeam.Equals (ControllerScript.team1) && TorunametManagerScript.instance.tournamentProgressStatus != 3) {
+				if (gameObject.name == "RematchLabel" && ControllerScript.isTorunament && ControllerScript.winningTeam.Equals (ControllerScript.team1) && TorunametManagerScript.instance.tournamentProgressStatus != TorunametManagerScript.depthOfTournament) {
 			
 						gameObject.GetComponent<UISprite> ().spriteName = "nextMatchButtonTitle";
 				}
@@ -121,7 +121,7 @@ public class MatchSummaryMenuListener : MonoBehaviour {
 								// capped at 3; otherwise the same match is replayed.
 								if (ControllerScript.winningTeam.Equals (ControllerScript.team1) && !ControllerScript.matchDraw) {
 					
-										if (TorunametManagerScript.instance.tournamentProgressStatus < 3)
+										if (TorunametManagerScript.instance.tournamentProgressStatus < TorunametManagerScript.depthOfTournament)
 												TorunametManagerScript.instance.tournamentProgressStatus++;
 
 										Application.LoadLevel ("TeamSelectionScene");

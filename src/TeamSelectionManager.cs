@@ -133,7 +133,7 @@ public class TeamSelectionManager : MonoBehaviour {
 		if(ControllerScript.isTorunament) 
 		{
 			if(TorunametManagerScript.instance.tournamentProgressStatus==2 ||
-			   TorunametManagerScript.instance.tournamentProgressStatus==3)
+			   TorunametManagerScript.instance.tournamentProgressStatus==TorunametManagerScript.depthOfTournament)
 			{
 				Destroy(arrowUp1.gameObject);
 				Destroy(arrowDown1.gameObject);
@@ -151,7 +151,7 @@ public class TeamSelectionManager : MonoBehaviour {
 				
 			}
 			
-			else if(TorunametManagerScript.instance.tournamentProgressStatus==3)
+			else if(TorunametManagerScript.instance.tournamentProgressStatus==TorunametManagerScript.depthOfTournament)
 			{
 
 				matchCaptionSprite.spriteName = "tournament_Final";
